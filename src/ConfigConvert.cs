@@ -471,17 +471,17 @@ namespace SOLTALIO
             // firmware. updateIP_Addresses takes the RADIUS_CFG block from its ethernet.xml.
             destDir = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Configuration");
             Convert my_convert = new Convert(this);
-            // "XML" and "TMPL" match the extracted lower-case folders because Windows file names
-            // are not case-sensitive.
-            my_convert.updateConfiguration(destDir, Path.Combine(destFolderpath, "XML"));
+            // "xml" and "tmpl" are spelled as the extracted folders are, because file names are
+            // case-sensitive on some systems.
+            my_convert.updateConfiguration(destDir, Path.Combine(destFolderpath, "xml"));
             my_convert.updateBootFlags(destDir, destFolderpath, res);
             // This runs after the Convert steps, so the addresses typed on the form are the last
             // values written to the attributes it sets in bootline.xml and ethernet.xml.
             updateIP_Addresses(destDir, destFolderpath );
 
-            if (Directory.Exists(Path.Combine(destFolderpath, "TMPL")))
+            if (Directory.Exists(Path.Combine(destFolderpath, "tmpl")))
             {
-                my_convert.updateTemplates(destDir, Path.Combine(destFolderpath, "TMPL"));
+                my_convert.updateTemplates(destDir, Path.Combine(destFolderpath, "tmpl"));
             }
 
             String destFile = "";
@@ -1074,9 +1074,9 @@ namespace SOLTALIO
         {
             try
             {
-                // "config" matches the Config folder regardless of case. Errors are ignored so a
+                // "Config" is spelled as the extracted folder is. Errors are ignored so a
                 // locked file never stops the form from closing.
-                Directory.Delete(Path.Combine(tmpPath, "config"), true);
+                Directory.Delete(Path.Combine(tmpPath, "Config"), true);
                 Close();            
             }
             catch

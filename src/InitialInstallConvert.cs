@@ -18,8 +18,8 @@ namespace SOLTALIO
         private const String bootlineFileName = "bootline.xml";
         private const String ethernetFileName = "ethernet.xml";
         private const String INSTALL_LOG_FILE = "S02_Converterlog.log";
-        private const String XML_DIR = "XML";
-        private const String CONFIG_DIR = "CONFIG";
+        private const String XML_DIR = "xml";
+        private const String CONFIG_DIR = "Config";
         private String baselineCfgPkg;
         private int logOutputType;
 
@@ -43,9 +43,9 @@ namespace SOLTALIO
             logOutputType = 1;
     
             //deleting log file
-            if (File.Exists(INSTALL_LOG_FILE))
+            if (File.Exists(System.Windows.Forms.Application.StartupPath + "\\" + INSTALL_LOG_FILE))
             {
-                File.Delete(INSTALL_LOG_FILE);
+                File.Delete(System.Windows.Forms.Application.StartupPath + "\\" + INSTALL_LOG_FILE);
             }
             //writing start converstion time
             DateTime dt = DateTime.Now;
@@ -242,9 +242,9 @@ namespace SOLTALIO
                 convert_fw.updateBootFlags(executableFolder, destFolderpath, nOldVer);
 
                 // update the templates when the package holds a TMPL folder
-                if (Directory.Exists(Path.Combine(destFolderpath, "TMPL")))
+                if (Directory.Exists(Path.Combine(destFolderpath, "tmpl")))
                 {
-                    convert_fw.updateTemplates(executableFolder, Path.Combine(destFolderpath, "TMPL"));
+                    convert_fw.updateTemplates(executableFolder, Path.Combine(destFolderpath, "tmpl"));
                 }
 
                 // The output sits under the chosen folder. For example, "D:\pkg" gives
