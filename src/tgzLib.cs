@@ -43,6 +43,8 @@ namespace SOLTALIO
         private void addToTar(TarOutputStream tarStream, DirectoryInfo folder, String entryName)
         {
             TarEntry entry = TarEntry.CreateTarEntry(entryName + "/");
+            entry.TarHeader.TypeFlag = TarHeader.LF_DIR;
+            entry.TarHeader.Mode = 493; // rwxr-xr-x
             entry.ModTime = folder.LastWriteTimeUtc;
             tarStream.PutNextEntry(entry);
             tarStream.CloseEntry();
@@ -50,6 +52,7 @@ namespace SOLTALIO
             foreach (FileInfo file in folder.GetFiles())
             {
                 entry = TarEntry.CreateTarEntry(entryName + "/" + file.Name);
+                entry.TarHeader.Mode = 420; // rw-r--r--
                 entry.Size = file.Length;
                 entry.ModTime = file.LastWriteTimeUtc;
                 tarStream.PutNextEntry(entry);
