@@ -164,8 +164,7 @@ namespace SOLTALIO.Tests
         [Fact]
         public void Close_RemovesTheUnpackedPackage()
         {
-            Window w = new Window();
-            using (w)
+            using (Window w = new Window())
             {
                 w.LoadPackage(DefaultPackage);
                 w.Form.Close();
