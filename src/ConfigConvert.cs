@@ -300,6 +300,28 @@ namespace SOLTALIO
                 }
             }
 
+            if (r_fw_replace.Checked)
+            {
+                txt_log.AppendText("Validating Firewall Folder." + Environment.NewLine);
+                Application.DoEvents();
+                if (String.IsNullOrEmpty(txt_fw.Text))
+                {
+                    MessageBox.Show("Firewall files path not selected. Please select a valid Firewall folder", "Invalid file path", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+            }
+
+            if (r_ipsec_replace.Checked)
+            {
+                txt_log.AppendText("Validating IPsec Folder." + Environment.NewLine);
+                Application.DoEvents();
+                if (String.IsNullOrEmpty(txt_ipsec.Text))
+                {
+                    MessageBox.Show("IPsec files path not selected. Please select a valid IPsec folder", "Invalid file path", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+            }
+
             
             tgzLib lib = new tgzLib();
             
@@ -477,7 +499,9 @@ namespace SOLTALIO
             my_convert.updateBootFlags(destDir, destFolderpath, res);
             // This runs after the Convert steps, so the addresses typed on the form are the last
             // values written to the attributes it sets in bootline.xml and ethernet.xml.
-            updateIP_Addresses(destDir, destFolderpath );
+            // A failure stops the convert, so no package is saved with the addresses half updated.
+            if (!updateIP_Addresses(destDir, destFolderpath ))
+                return;
 
             if (Directory.Exists(Path.Combine(destFolderpath, "tmpl")))
             {
@@ -639,8 +663,8 @@ namespace SOLTALIO
             String sec_ip = tb_sec_ip.Text;
             String sec_sub = tb_sec_subnet.Text;
 
-            // This fails only when neither address parses; one valid address is enough to
-            // continue.
+            // This fails only when neither address parses; one valid address is enough to pass
+            // it, and the other box may then be left empty.
             if (!IPAddress.TryParse(pri_ip, out ip))
                 if (!IPAddress.TryParse(sec_ip, out ip))
                 {
@@ -648,6 +672,11 @@ namespace SOLTALIO
                     tb_pri_ip.Focus();
                     return false;
                 }
+
+            // Each address and mask that is given must be well formed, because InSameNet and
+            // ParseSubnet read all four parts of each.
+            if (!IP_Validate(tb_pri_ip) || !IP_Validate(tb_pri_subnet) || !IP_Validate(tb_sec_ip) || !IP_Validate(tb_sec_subnet))
+                return false;
 
             if (pri_ip != "" )
                 if (pri_sub == "")
@@ -1089,14 +1118,14 @@ namespace SOLTALIO
             IP_Validate(sender);
         }
 
-        private static void IP_Validate(object sender)
+        private static bool IP_Validate(object sender)
         {
             IPAddress ip;
             String pri_ip = ((TextBox)sender).Text;
             // An empty box passes, so any address, mask or gateway can be left unset here.
             if (pri_ip == "")
             {
-                return;
+                return true;
             }
 
             String[] sep = { "." };
@@ -1106,8 +1135,9 @@ namespace SOLTALIO
             {
                 MessageBox.Show("Invalid IP Address Format","IP Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 ((TextBox)sender).Focus();
-                return;
+                return false;
             }
+            return true;
         }
 
         private void tb_pri_subnet_Leave(object sender, EventArgs e)
