@@ -184,14 +184,17 @@ namespace SOLTALIO
                 // Replace ISaGRAF
                 try
                 {
-                    // Unlike the other folders, this one is not checked for in the chosen folder.
+                    // A missing IsaGRAF folder in the chosen folder keeps the default program.
                     // The old program is removed before the copy.
-                    if (Directory.Exists(Path.Combine(destFolderpath, "ISaGRAF")))
+                    if (Directory.Exists(replaceFolderPath + "IsaGRAF"))
                     {
-                        Directory.Delete(Path.Combine(destFolderpath, "ISaGRAF"), true);
+                        if (Directory.Exists(Path.Combine(destFolderpath, "ISaGRAF")))
+                        {
+                            Directory.Delete(Path.Combine(destFolderpath, "ISaGRAF"), true);
+                        }
+                        printInitialInstallMsg("IsaGRAF directory is added to S02 config package");
+                        tl.CopyDir(replaceFolderPath + "IsaGRAF", Path.Combine(destFolderpath, "ISaGRAF"));
                     }
-                    printInitialInstallMsg("IsaGRAF directory is added to S02 config package");
-                    tl.CopyDir(replaceFolderPath + "IsaGRAF", Path.Combine(destFolderpath, "ISaGRAF"));
                 }
                 catch (IOException e)
                 {
@@ -228,7 +231,7 @@ namespace SOLTALIO
                 }
                 catch (IOException e)
                 {
-                    printInitialInstallMsg("Error: Deleting bootline.xml file");
+                    printInitialInstallMsg("Error: Deleting ethernet.xml file");
                     Console.WriteLine(e.Message);
                 }
 

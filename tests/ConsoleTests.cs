@@ -38,6 +38,12 @@ namespace SOLTALIO.Tests
             try
             {
                 string programDir = CopyOfProgram(work);
+                // The default package gets an ISaGRAF program, and the folder brings none.
+                string unpacked = Path.Combine(work, "default");
+                new tgzLib().ExtractTGZ(Path.Combine(programDir, "C3414-500-S02K4_Config.tar.gz"), unpacked);
+                Directory.CreateDirectory(Path.Combine(unpacked, "Config", "ISaGRAF"));
+                File.WriteAllText(Path.Combine(unpacked, "Config", "ISaGRAF", "program.bin"), "default program");
+                new tgzLib().CreateTarGZ(Path.Combine(programDir, "C3414-500-S02K4_Config.tar.gz"), Path.Combine(unpacked, "Config"));
                 string folder = Path.Combine(work, "site");
                 WriteXml(Path.Combine(folder, "xml", "rtusetup.xml"), "<RTU_SETUP VER=\"C3414-500-S02H2\"><CPU><CONFIG /></CPU></RTU_SETUP>");
                 WriteXml(Path.Combine(folder, "xml", "astconf.xml"), "<AST><AST_RECORD><STS_LIST /></AST_RECORD></AST>");
@@ -55,6 +61,7 @@ namespace SOLTALIO.Tests
                 Assert.Equal("0x304100", Attribute(Path.Combine(config, "bootline.xml"), "BOOT/BOOTLINE/@f"));
                 Assert.Equal("192.0.2.40:ffffff00", Attribute(Path.Combine(config, "bootline.xml"), "BOOT/BOOTLINE/@e"));
                 Assert.True(File.Exists(Path.Combine(config, "ethernet.xml")));
+                Assert.Equal("default program", File.ReadAllText(Path.Combine(config, "ISaGRAF", "program.bin")));
                 Assert.Equal("3", Attribute(Path.Combine(config, "tmpl", "DNPM", "ied1.xml"), "//IED/FLT_LIST/@REF"));
                 string log = File.ReadAllText(Path.Combine(programDir, "S02_Converterlog.log"));
                 Assert.StartsWith("Conversion Start Time:", log);
