@@ -17,7 +17,10 @@ namespace SOLTALIO
         /// </summary>
         public Boolean ConnectToServer(string ip, string username, string password)
         {
-            // Each call builds a new connection, so the field keeps only the latest one.
+            // Each call builds a new connection, so the field keeps only the latest one. An open
+            // earlier connection is closed first, so its session is not left behind.
+            if (ftp != null && ftp.IsConnected)
+                ftp.Close();
             ftp = new FTPConnection();
             ftp.ServerAddress = ip;
             ftp.UserName = username;
