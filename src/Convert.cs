@@ -309,7 +309,7 @@ namespace SOLTALIO
                         // The same template node is edited and imported for every IED that lacks
                         // CHKIED_CFG. Its ENTIDs are rewritten on each pass, so every imported
                         // copy carries the ENTIDs of its own DEVID.
-                        XmlNode tempnode = (XmlElement)templateFileXml.SelectSingleNode(@"//IED[@TYPE='SPR']/CHKIED_CFG");
+                        XmlNode tempnode = templateFileXml.SelectSingleNode(@"//IED[@TYPE='SPR']/CHKIED_CFG");
                         int x = 1;
 
                         XmlNodeList blanklist = tempnode.SelectNodes(@"./DI/*");
@@ -361,47 +361,47 @@ namespace SOLTALIO
                     my_setAttribute(ref chkiedNode, "TARG_COL_NUM", "0");
                     my_setAttribute(ref chkiedNode, "USEC_COL_NUM", "0");
 
-                    XmlNodeList lpNodes = curTag.SelectNodes(@"./AI_LIST/AI_PNT");
-                    XmlNodeList avNodes = curTag.SelectNodes(@"./DI_LIST/DI_PNT");
+                    XmlNodeList aiNodes = curTag.SelectNodes(@"./AI_LIST/AI_PNT");
+                    XmlNodeList diNodes = curTag.SelectNodes(@"./DI_LIST/DI_PNT");
                     XmlNodeList accNodes = curTag.SelectNodes(@"./ACC_LIST/ACC_PNT");
                     XmlNodeList sboNodes = curTag.SelectNodes(@"./SBO_LIST/SBO_PNT");
 
-                    foreach (XmlElement eleMent in lpNodes) //Analogue ENTID "-"
+                    foreach (XmlElement pointNode in aiNodes) //Analogue ENTID "-"
                     {
-                        string entID, hisMent;
-                        entID = eleMent.GetAttribute("ENTID");
+                        string entID, his;
+                        entID = pointNode.GetAttribute("ENTID");
                         // Strips every '-' in the ENTID, not only a leading one.
                         entID = entID.Replace("-", string.Empty);
-                        eleMent.SetAttribute("ENTID", entID.ToString());
+                        pointNode.SetAttribute("ENTID", entID);
 
-                        hisMent = eleMent.GetAttribute("HIS");
+                        his = pointNode.GetAttribute("HIS");
                         // CASCOL is forced to "0" even if it already has a value, unlike the
                         // attributes set through my_setAttribute.
-                        if (eleMent.GetAttribute("EVE") == "Y" || hisMent == "Y")
-                            eleMent.SetAttribute("CASCOL", "0");
+                        if (pointNode.GetAttribute("EVE") == "Y" || his == "Y")
+                            pointNode.SetAttribute("CASCOL", "0");
                     }
-                    foreach (XmlElement eleMent in avNodes) //Virtual ENTID "-"
+                    foreach (XmlElement pointNode in diNodes) //Digital ENTID "-"
                     {
                         string entID;
-                        entID = eleMent.GetAttribute("ENTID");
+                        entID = pointNode.GetAttribute("ENTID");
                         entID = entID.Replace("-", string.Empty);
-                        eleMent.SetAttribute("ENTID", entID.ToString());
-                    }
-
-                    foreach (XmlElement eleMent in accNodes) //ACC ENTID "-"
-                    {
-                        string entID;
-                        entID = eleMent.GetAttribute("ENTID");
-                        entID = entID.Replace("-", string.Empty);
-                        eleMent.SetAttribute("ENTID", entID.ToString());
+                        pointNode.SetAttribute("ENTID", entID);
                     }
 
-                    foreach (XmlElement eleMent in sboNodes) //SBO ENTID "-"
+                    foreach (XmlElement pointNode in accNodes) //ACC ENTID "-"
                     {
                         string entID;
-                        entID = eleMent.GetAttribute("ENTID");
+                        entID = pointNode.GetAttribute("ENTID");
                         entID = entID.Replace("-", string.Empty);
-                        eleMent.SetAttribute("ENTID", entID.ToString());
+                        pointNode.SetAttribute("ENTID", entID);
+                    }
+
+                    foreach (XmlElement pointNode in sboNodes) //SBO ENTID "-"
+                    {
+                        string entID;
+                        entID = pointNode.GetAttribute("ENTID");
+                        entID = entID.Replace("-", string.Empty);
+                        pointNode.SetAttribute("ENTID", entID);
                     }
 
 
@@ -549,7 +549,7 @@ namespace SOLTALIO
 
                     // If ptemp.xml has no SPR CHKIED, ImportNode(null) throws, and this port's
                     // file is then not saved.
-                    XmlNode tempnode = (XmlElement)templateFileXml.SelectSingleNode(@"//PROTOCOL[@TYPE='SPR']/CHKIED");
+                    XmlNode tempnode = templateFileXml.SelectSingleNode(@"//PROTOCOL[@TYPE='SPR']/CHKIED");
 
                     tempnode = destSPRXml.ImportNode(tempnode, true);
                     // Placed directly after EVENT; if there is no EVENT, CHKIED becomes the first
@@ -656,7 +656,7 @@ namespace SOLTALIO
         /* To handle update DNPR Health flag*/
         private void appendDNPRHealthFlags(XmlDocument currXML , string nodePath,string parentPath)
         {
-            if (((XmlElement)currXML.SelectSingleNode(nodePath)) == null)
+            if (currXML.SelectSingleNode(nodePath) == null)
             {
                 XmlElement healthFlagsEle = currXML.CreateElement("FLAGS");
                 // Default health flag values; appendDNPMHealthFlags uses the same set for DNPM
@@ -688,7 +688,7 @@ namespace SOLTALIO
 
                     // Inserted right after UNSOL, or as the first child of DNPR if UNSOL is
                     // missing.
-                    XmlNode tempnode = (XmlElement)templateFileXML.SelectSingleNode(@"//PROTOCOL[@TYPE='DNPR']/DNPR/DNPR_SERIAL_FILTER");
+                    XmlNode tempnode = templateFileXML.SelectSingleNode(@"//PROTOCOL[@TYPE='DNPR']/DNPR/DNPR_SERIAL_FILTER");
                     tempnode = fwXml.ImportNode(tempnode, true);
                     curnode.InsertAfter(tempnode, unsolNode);
                 }
