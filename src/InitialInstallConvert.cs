@@ -26,9 +26,9 @@ namespace SOLTALIO
         // constructor function
         public InitialInstallConvert(string folderPath)
         {
-            destFolderpath = System.Windows.Forms.Application.StartupPath.ToString();
+            destFolderpath = System.Windows.Forms.Application.StartupPath;
 
-            tmpPath = Path.Combine(System.Windows.Forms.Application.StartupPath.ToString(), "ctemp");
+            tmpPath = Path.Combine(System.Windows.Forms.Application.StartupPath, "ctemp");
             Directory.CreateDirectory(tmpPath);
             // The work folder becomes the current directory, so relative paths used after this
             // point resolve inside ctemp.
@@ -81,7 +81,7 @@ namespace SOLTALIO
                 if (!File.Exists(System.Windows.Forms.Application.StartupPath + "\\" + baselineCfgPkg))
                 {
                     printInitialInstallMsg("Default Config Package could not be found");
-                    return 1;
+                    return CONVERSION_FAIL;
                 }
 
                 // Any CONFIG folder left from an earlier run is removed, so extraction does not
@@ -100,17 +100,16 @@ namespace SOLTALIO
                     catch (IOException e)
                     {
                         printInitialInstallMsg(e.Message);
-                        return 1;
+                        return CONVERSION_FAIL;
                     }
                 }
 
                 tgzLib tl = new tgzLib();
-                string excutableParent = Path.Combine(System.Windows.Forms.Application.StartupPath, baselineCfgPkg);
-                string parentPath, destPath;
-                parentPath = Path.GetDirectoryName(baselineCfgPkg);
+                string defaultPackagePath = Path.Combine(System.Windows.Forms.Application.StartupPath, baselineCfgPkg);
+                string destPath;
               
                 destPath = Path.Combine(tmpPath, baselineCfgPkg);
-                File.Copy(excutableParent, destPath, true);
+                File.Copy(defaultPackagePath, destPath, true);
                 // The archive must hold a CONFIG folder at its root, because the XML check below
                 // looks for it under destFolderpath.
                 tl.ExtractTGZ(destPath, tmpPath);
@@ -118,18 +117,18 @@ namespace SOLTALIO
                 if (!Directory.Exists(Path.Combine(destFolderpath, XML_DIR)))
                 {
                     printInitialInstallMsg("Invalid package selected. Package must contain an xml folder");
-                    return 1;
+                    return CONVERSION_FAIL;
                 }
 
                 directory_writable(tmpPath);
 
-                return 0;
+                return CONVERSION_SUCCESS;
             }
             catch (Exception e)
             {
                 printInitialInstallMsg("Error in getConfigPackage fx()");
                 printInitialInstallMsg( "Exception:" + e.Message);
-                return 1;
+                return CONVERSION_FAIL;
             }
         }
 
@@ -159,7 +158,7 @@ namespace SOLTALIO
                 catch (IOException e)
                 {
                     printInitialInstallMsg(e.Message);
-                    return 1;
+                    return CONVERSION_FAIL;
                 }
 
                 //Replacing Templates directory
@@ -267,13 +266,13 @@ namespace SOLTALIO
                 DateTime dt = DateTime.Now;
                 printInitialInstallMsg("Conversion End Time:" + dt.ToString("G"));
 
-                return 0;
+                return CONVERSION_SUCCESS;
             }
             catch (Exception e)
             {
                 printInitialInstallMsg("Error in doConversion fx()");
                 printInitialInstallMsg("Exception:" + e.Message);
-                return 1;
+                return CONVERSION_FAIL;
             }
         }
     }

@@ -43,7 +43,7 @@ namespace SOLTALIO
                 retVal = convertObj.getConfigPackage();
                 // If the package is missing or invalid, 1 becomes the exit code and no conversion
                 // runs.
-                if (retVal != 0) return retVal;
+                if (retVal != CommonConvert.CONVERSION_SUCCESS) return retVal;
                 retVal = convertObj.doConversion(); 
             }
             else
