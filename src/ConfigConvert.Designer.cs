@@ -417,7 +417,7 @@ namespace SOLTALIO
             this.tb_pri_ip.Name = "tb_pri_ip";
             this.tb_pri_ip.Size = new System.Drawing.Size(143, 26);
             this.tb_pri_ip.TabIndex = 17;
-            this.tb_pri_ip.Leave += new System.EventHandler(this.textBox1_Leave);
+            this.tb_pri_ip.Leave += new System.EventHandler(this.tb_pri_ip_Leave);
             // 
             // lbl_pri_gw
             // 

@@ -23,7 +23,7 @@ namespace SOLTALIO
         public ConfigConvert()
         {
             InitializeComponent();
-            tmpPath = Path.Combine(Application.StartupPath.ToString(), "ctemp");
+            tmpPath = Path.Combine(Application.StartupPath, "ctemp");
             Directory.CreateDirectory(tmpPath);
             // From here on, relative paths resolve inside ctemp.
             Directory.SetCurrentDirectory(tmpPath);
@@ -36,14 +36,14 @@ namespace SOLTALIO
         {
             get
             {
-                return "C3414-500-S02K4";
+                return CommonConvert.CFWNum;
             }
         }
         public String PartNum
         {
             get
             {
-                return "GARNEZO-SFT-S02K4";
+                return CommonConvert.CPartNum;
             }
         }
         public void logMsg(String msg)
@@ -107,14 +107,14 @@ namespace SOLTALIO
             if (curNode != null)
             {
                 //the secondary ip address is optional so it may not exist            
-                String priIP = curNode.GetAttribute("E");
+                String secIP = curNode.GetAttribute("E");
                 // ":" means the address and the mask are both empty, so no secondary address is
                 // configured.
-                if (String.IsNullOrEmpty(priIP) || String.Equals(priIP, ":"))
+                if (String.IsNullOrEmpty(secIP) || String.Equals(secIP, ":"))
                 {
                     return;
                 }
-                String[] ip = priIP.Split(':');
+                String[] ip = secIP.Split(':');
                 tb_sec_ip.Text = ip[0];
                 IPAddress addr = System.Net.IPAddress.Parse("0x" + ip[1]);
                 tb_sec_subnet.Text = addr.ToString();
@@ -185,7 +185,6 @@ namespace SOLTALIO
                 // "X_Config.tar.tar.gz". Extraction works on this copy in ctemp, never on the
                 // user's file.
                 String destFile = Path.GetFileNameWithoutExtension(txt_conf.Text) + ".tar.gz";
-                String destDir = Path.GetDirectoryName(txt_conf.Text);
                 String destFilepath = Path.Combine(tmpPath, destFile);
                 File.Copy(txt_conf.Text, destFilepath, true);
                 // The archive must hold a Config folder at its root, because extraction goes to
@@ -230,7 +229,7 @@ namespace SOLTALIO
         {
             txt_log.AppendText("Convert Started....." + Environment.NewLine);
             Application.DoEvents();
-            String destDir = "";
+            String srcConfigPath = "";
             //validate ips first
             if (!Validate_IPs())
                 return;
@@ -491,21 +490,21 @@ namespace SOLTALIO
             CommonConvert.directory_writable(destFolderpath);
             // The Configuration folder beside the executable is the reference for the current
             // firmware. updateIP_Addresses takes the RADIUS_CFG block from its ethernet.xml.
-            destDir = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Configuration");
+            srcConfigPath = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Configuration");
             Convert my_convert = new Convert(this);
             // "xml" and "tmpl" are spelled as the extracted folders are, because file names are
             // case-sensitive on some systems.
-            my_convert.updateConfiguration(destDir, Path.Combine(destFolderpath, "xml"));
-            my_convert.updateBootFlags(destDir, destFolderpath, res);
+            my_convert.updateConfiguration(srcConfigPath, Path.Combine(destFolderpath, "xml"));
+            my_convert.updateBootFlags(srcConfigPath, destFolderpath, res);
             // This runs after the Convert steps, so the addresses typed on the form are the last
             // values written to the attributes it sets in bootline.xml and ethernet.xml.
             // A failure stops the convert, so no package is saved with the addresses half updated.
-            if (!updateIP_Addresses(destDir, destFolderpath ))
+            if (!updateIP_Addresses(srcConfigPath, destFolderpath ))
                 return;
 
             if (Directory.Exists(Path.Combine(destFolderpath, "tmpl")))
             {
-                my_convert.updateTemplates(destDir, Path.Combine(destFolderpath, "tmpl"));
+                my_convert.updateTemplates(srcConfigPath, Path.Combine(destFolderpath, "tmpl"));
             }
 
             String destFile = "";
@@ -1113,7 +1112,7 @@ namespace SOLTALIO
             }
         }
 
-        private void textBox1_Leave(object sender, EventArgs e)
+        private void tb_pri_ip_Leave(object sender, EventArgs e)
         {
             IP_Validate(sender);
         }
