@@ -39,11 +39,13 @@ namespace SOLTALIO.Tests
             {
                 string programDir = CopyOfProgram(work);
                 // The default package gets an ISaGRAF program, and the folder brings none.
+                string defaultPackage = Path.Combine(programDir, "C3414-500-S02K4_Config.tar.gz");
                 string unpacked = Path.Combine(work, "default");
-                new tgzLib().ExtractTGZ(Path.Combine(programDir, "C3414-500-S02K4_Config.tar.gz"), unpacked);
+                tgzLib lib = new tgzLib();
+                lib.ExtractTGZ(defaultPackage, unpacked);
                 Directory.CreateDirectory(Path.Combine(unpacked, "Config", "ISaGRAF"));
                 File.WriteAllText(Path.Combine(unpacked, "Config", "ISaGRAF", "program.bin"), "default program");
-                new tgzLib().CreateTarGZ(Path.Combine(programDir, "C3414-500-S02K4_Config.tar.gz"), Path.Combine(unpacked, "Config"));
+                lib.CreateTarGZ(defaultPackage, Path.Combine(unpacked, "Config"));
                 string folder = Path.Combine(work, "site");
                 WriteXml(Path.Combine(folder, "xml", "rtusetup.xml"), "<RTU_SETUP VER=\"C3414-500-S02H2\"><CPU><CONFIG /></CPU></RTU_SETUP>");
                 WriteXml(Path.Combine(folder, "xml", "astconf.xml"), "<AST><AST_RECORD><STS_LIST /></AST_RECORD></AST>");
